@@ -6,7 +6,6 @@ using System.Net;
 using System.Windows.Forms;
 using System.Threading;
 using System.Xml;        // XML文档
-using WinnerDataBase;
 
 namespace SSQWinner
 {
