@@ -20,8 +20,8 @@ namespace SSQWinner
         public string path = "";
         public string uridata = "";
         public string filename = "双色球选号器数据";                 // 数据文件名称
-        public string xmluri = "http://203.0.113.10/my/ssqxhq/down.xml";
-        public string datauri = "http://203.0.113.10/my/ssqxhq/";
+        public string xmluri = System.Configuration.ConfigurationManager.AppSettings["xmluri"];
+        public string datauri = System.Configuration.ConfigurationManager.AppSettings["datauri"];
         public HuoQuShuJu()
         {
             InitializeComponent();

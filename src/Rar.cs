@@ -21,9 +21,14 @@ namespace SSQWinner
                 //根据安装路径找到RAR.exe的路径
                 WinRarPath = WinRarPath.Substring(0, WinRarPath.Length - 10) + "rar.exe";
 
-                // Quotes are removed so each path stays one quoted argument.
+                // Quotes are removed so each path stays one quoted argument, and a trailing
+                // backslash is doubled so that it does not escape the closing quote.
                 String safeSource = raryuanPath == null ? null : raryuanPath.Replace("\"", "");
                 String safeTarget = rarhouPath == null ? null : rarhouPath.Replace("\"", "");
+                if (safeTarget != null && safeTarget.EndsWith("\\"))
+                {
+                    safeTarget += "\\";
+                }
 
                 //进入命令行的命令
                 String arg = "e -pYOUR_ARCHIVE_PASSWORD " + '"' + safeSource + '"' + " -w " + '"' + safeTarget + '"';
@@ -33,7 +38,7 @@ namespace SSQWinner
                 startinfo.FileName = WinRarPath;    //设置启动动作,确保名称正确  
                 startinfo.Arguments = arg;  //设置启动参数
                 startinfo.WindowStyle = ProcessWindowStyle.Hidden;
-                startinfo.WorkingDirectory = raryuanPath;
+                startinfo.WorkingDirectory = System.IO.Path.GetDirectoryName(raryuanPath);
                 Process process = new Process();
                 process.StartInfo = startinfo;
                 process.Start();
