@@ -62,9 +62,12 @@ namespace SSQWinner
             DataRow dr = dt.NewRow();
 
             // Subtracting 1 counts the issues skipped between two hits, so gaps of 4 and 1 become
-            // 3 and 0. Min and Max throw when fewer than two rows match.
-            dr["最小差距"] = listB.Min()-1;
-            dr["最大差距"] = listB.Max()-1;
+            // 3 and 0. With fewer than two matching rows there is no gap, and both stay empty.
+            if (listB.Count > 0)
+            {
+                dr["最小差距"] = listB.Min()-1;
+                dr["最大差距"] = listB.Max()-1;
+            }
 
             string SqlText2 = "SELECT  max([编号]) FROM [规律]";
 
@@ -77,8 +80,12 @@ namespace SSQWinner
             string IssueNO = AccessDataSet5.Tables[0].Rows[0][0].ToString();
 
             // The current gap is the latest issue in the table minus the last matching issue, with
-            // no minus 1. With a latest issue of 10 and a last hit at 8, the value is 2.
-            dr["目前差距"] = int.Parse(IssueNO) - listA[listA.Count-1];
+            // no minus 1. With a latest issue of 10 and a last hit at 8, the value is 2. With no
+            // matching row it stays empty.
+            if (listA.Count > 0)
+            {
+                dr["目前差距"] = int.Parse(IssueNO) - listA[listA.Count-1];
+            }
 
           
 
@@ -154,8 +161,11 @@ namespace SSQWinner
 
             DataRow dr = dt.NewRow();
 
-            dr["最小差距"] = listB.Min()-1;
-            dr["最大差距"] = listB.Max()-1;
+            if (listB.Count > 0)
+            {
+                dr["最小差距"] = listB.Min()-1;
+                dr["最大差距"] = listB.Max()-1;
+            }
 
             string SqlText2 = "SELECT  max([编号]) FROM [蓝规律]";
 
@@ -168,7 +178,10 @@ namespace SSQWinner
 
             string IssueNO = AccessDataSet5.Tables[0].Rows[0][0].ToString();
 
-            dr["目前差距"] = int.Parse(IssueNO) - intlistA[intlistA.Count-1];
+            if (intlistA.Count > 0)
+            {
+                dr["目前差距"] = int.Parse(IssueNO) - intlistA[intlistA.Count-1];
+            }
 
           
 

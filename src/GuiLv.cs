@@ -84,12 +84,11 @@ namespace SSQWinner
             OleDbDataAdapter odda = new OleDbDataAdapter("select top 1 [期号] from [规律] order by [期号] desc", conn);
             DataSet ds = new DataSet();
             odda.Fill(ds);
+            conn.Close();
             int k = 0;
             if (ds.Tables[0].Rows.Count != 0)
             {
-                // The connection is closed only in this branch; with an empty table it is left
-                // open.
-                int issue = int.Parse(ds.Tables[0].Rows[0][0].ToString()); conn.Close();
+                int issue = int.Parse(ds.Tables[0].Rows[0][0].ToString());
 
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -116,11 +115,11 @@ namespace SSQWinner
             OleDbDataAdapter odda = new OleDbDataAdapter("select top 1 [期号] from [蓝规律] order by [期号] desc", conn);
             DataSet ds = new DataSet();
             odda.Fill(ds);
+            conn.Close();
             int k = 0;
             if (ds.Tables[0].Rows.Count != 0)
             {
                 int issue = int.Parse(ds.Tables[0].Rows[0][0].ToString());
-                conn.Close();
 
                 for (int i = 0; i < list.Count; i++)
                 {

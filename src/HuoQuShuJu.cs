@@ -32,10 +32,26 @@ namespace SSQWinner
             path = Application.StartupPath + "\\data\\" + filename + ".mdb";
             File.Delete(Application.StartupPath + "\\data\\" + filename + ".rar");
             datauri = datauri + filename + ".rar";
-            Control.CheckForIllegalCrossThreadCalls = false;
             ThreadStart threadStart = new ThreadStart(UpData);
             Thread thread = new Thread(threadStart);
             thread.Start();
+        }
+
+        /// <summary>
+        /// 升级在自己的线程上执行，界面的改动交给界面线程执行并等待其完成；界面关闭后不再改动
+        /// </summary>
+        private void JieMian(MethodInvoker gaidong)
+        {
+            try
+            {
+                this.Invoke(gaidong);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
@@ -46,9 +62,9 @@ namespace SSQWinner
             try
             {
                 this.oldtime = System.DateTime.Now;
-                this.timer1.Enabled = true;
-                this.timer1.Start();
-                this.shuoming_lab.Text = "正在获取更新信息,请耐心等待...";
+                JieMian(() => this.timer1.Enabled = true);
+                JieMian(this.timer1.Start);
+                JieMian(() => this.shuoming_lab.Text = "正在获取更新信息,请耐心等待...");
                 if (File.Exists(path))
                 {
                     if (ShuJuShiFouGengXin())
@@ -58,27 +74,27 @@ namespace SSQWinner
                     }
                     else
                     {
-                        this.timer1.Stop();
-                        this.shuoming_lab.Text = " 软件已是最新版，无需升级！";
+                        JieMian(this.timer1.Stop);
+                        JieMian(() => this.shuoming_lab.Text = " 软件已是最新版，无需升级！");
                     }
                 }
                 else
                 {
                     XmlDocument localXDoc = new XmlDocument();
-                    localXDoc.Load("down.xml");
+                    localXDoc.Load(Application.StartupPath + "\\down.xml");
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.XmlResolver = null;
                     xmlDoc.Load(xmluri);
                     String remoteVersion = xmlDoc.DocumentElement.ChildNodes.Item(0).InnerText;
                     localXDoc.DocumentElement.ChildNodes.Item(0).InnerText = remoteVersion;
-                    localXDoc.Save("down.xml");
+                    localXDoc.Save(Application.StartupPath + "\\down.xml");
                     XiaZaiJieYa();
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show("更新失败，错误详细信息如下：" + ex.Message);
-                this.Close();
+                JieMian(this.Close);
             }
         }
 
@@ -86,18 +102,18 @@ namespace SSQWinner
         {
             try
             {
-                this.shuoming_lab.Text = "正在下载升级文件，请等待...";
-                this.jindu_pb.Visible = true;
+                JieMian(() => this.shuoming_lab.Text = "正在下载升级文件，请等待...");
+                JieMian(() => this.jindu_pb.Visible = true);
                 DownloadFile(datauri, filename, this.jindu_pb, this.shuoming_lab);
-                this.shuoming_lab.Text = "文件下载完成...";
-                this.shuoming_lab.Text = "正在替换文件，请等待...";
+                JieMian(() => this.shuoming_lab.Text = "文件下载完成...");
+                JieMian(() => this.shuoming_lab.Text = "正在替换文件，请等待...");
                 FileInfo CopyFile = new FileInfo(Application.StartupPath + "\\" + filename);
                 CopyFile.CopyTo(Application.StartupPath + "\\data\\" + filename + ".rar", true);
                 CopyFile.Delete();
-                this.shuoming_lab.Text = "文件替换完成，即将解压文件！";
+                JieMian(() => this.shuoming_lab.Text = "文件替换完成，即将解压文件！");
                 Rar rarp = new Rar();
                 rarp.unCompressRAR(Application.StartupPath + "\\data\\" + filename + ".rar", Application.StartupPath + "\\data\\");
-                this.shuoming_lab.Text = "解压文件完成！可以正常使用了！";
+                JieMian(() => this.shuoming_lab.Text = "解压文件完成！可以正常使用了！");
             }
             catch (Exception ex)
             {
@@ -108,18 +124,21 @@ namespace SSQWinner
         public void DownloadFile(string URL, string filename, System.Windows.Forms.ProgressBar prog, Label label1)
         {
             float percent = 0;
+            HttpWebResponse myrp = null;
+            System.IO.Stream st = null;
+            System.IO.Stream so = null;
             try
             {
 
                 HttpWebRequest Myrq = (HttpWebRequest)System.Net.WebRequest.Create(URL);
-                HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
+                myrp = (HttpWebResponse)Myrq.GetResponse();
                 long totalBytes = myrp.ContentLength;
                 if (prog != null)
                 {
-                    prog.Maximum = (int)totalBytes;
+                    JieMian(() => prog.Maximum = (int)totalBytes);
                 }
-                System.IO.Stream st = myrp.GetResponseStream();
-                System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create);
+                st = myrp.GetResponseStream();
+                so = new System.IO.FileStream(Application.StartupPath + "\\" + filename, System.IO.FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
                 int osize = st.Read(by, 0, (int)by.Length);
@@ -130,18 +149,23 @@ namespace SSQWinner
                     so.Write(by, 0, osize);
                     if (prog != null)
                     {
-                        prog.Value = (int)totalDownloadedByte;
+                        JieMian(() => prog.Value = (int)totalDownloadedByte);
                     }
                     osize = st.Read(by, 0, (int)by.Length);
                     percent = (float)totalDownloadedByte / (float)totalBytes * 100;
-                    label1.Text = "当前更新进度：" + percent.ToString() + "%";
+                    JieMian(() => label1.Text = "当前更新进度：" + percent.ToString() + "%");
                     System.Windows.Forms.Application.DoEvents(); //必须加注这句代码，否则label1将因为循环执行太快而来不及显示信息
                 }
-                this.timer1.Stop();
+                // 连接中途断开时收到的字节比服务器给出的长度少，按下载失败处理
+                if (totalBytes >= 0 && totalDownloadedByte != totalBytes)
+                {
+                    throw new IOException("下载不完整：" + totalDownloadedByte + "/" + totalBytes);
+                }
+                JieMian(this.timer1.Stop);
                 if (filename == "数据")   // 只有当下载数据文件的时候才记录
                 {
                     XmlDocument localXDoc = new XmlDocument();
-                    localXDoc.Load("down.xml");
+                    localXDoc.Load(Application.StartupPath + "\\down.xml");
                     String remoteVersion = localXDoc.DocumentElement.ChildNodes.Item(0).InnerText;
                     MessageBox.Show("最新数据下载完成!");
                 }
@@ -152,6 +176,13 @@ namespace SSQWinner
             catch (System.Exception)
             {
                 throw;
+            }
+            finally
+            {
+                // 出错时也关闭文件、响应流和响应
+                if (so != null) so.Close();
+                if (st != null) st.Close();
+                if (myrp != null) myrp.Close();
             }
         }
 
@@ -199,7 +230,7 @@ namespace SSQWinner
             try
             {
                 XmlDocument localXDoc = new XmlDocument();
-                localXDoc.Load("down.xml");
+                localXDoc.Load(Application.StartupPath + "\\down.xml");
                 String localVersion = localXDoc.DocumentElement.ChildNodes.Item(0).InnerText;
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.XmlResolver = null;
@@ -209,12 +240,13 @@ namespace SSQWinner
                 {
                     upornot = true;
                     localXDoc.DocumentElement.ChildNodes.Item(0).InnerText = remoteVersion;
-                    localXDoc.Save("down.xml");
+                    localXDoc.Save(Application.StartupPath + "\\down.xml");
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show("系统出错了,请联系官方客服QQ：123456789,出错详细信息：" + ex.Message);
+                JieMian(this.Close);
             }
             
             return upornot;

@@ -92,17 +92,16 @@ namespace SSQWinner
             string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source= " + path + ";Jet OLEDB:Database Password=YOUR_DB_PASSWORD;";//Access对应的OLEDB连接字符串：前面是提供者，后面是数据库路径+文件名
 
             OleDbConnection conn = new OleDbConnection(connectionString);
-            // Unlike the other readers this opens the connection itself; an exception during Fill
-            // skips the Close below.
+            // Unlike the other readers this opens the connection itself, and closes it even when
+            // Fill throws.
             conn.Open();
             string sqlstring =sql;    //查询的SQL语句
 
             OleDbDataAdapter myCommand1 = new OleDbDataAdapter(sqlstring, conn);  //连接Access数据库，执行SQL语句
 
             DataSet set = new DataSet();    //创建数据集的实例
-            myCommand1.Fill(set);    //使用适配器，往数据集中填充查询的数据集
-
-            conn.Close();
+            try { myCommand1.Fill(set); }    //使用适配器，往数据集中填充查询的数据集
+            finally { conn.Close(); }
 
             DataTable table = set.Tables[0];    //创建DataTable的实例
 

@@ -129,10 +129,17 @@ namespace SSQWinner
                     int i = 1;
 
 
+                    // The count is parsed from the text box once. Text that is not a number is
+                    // refused with a message, and a value of 0 or less produces no rows.
+                    int zhushu;
+                    if (!int.TryParse(sjzs_txt.Text, out zhushu))
+                    {
+                        MessageBox.Show("请输入正确的注数!");
+                        return;
+                    }
+
                     Random r = new Random();
-                    // The count is parsed from the text box on every pass. Text that is not a
-                    // number makes int.Parse throw, and a value of 0 or less produces no rows.
-                    while (i < int.Parse(sjzs_txt.Text)+1)
+                    while (i < zhushu+1)
                     {
 
                         int I1 = r.Next(0, shuzhu.Count);

@@ -137,8 +137,8 @@ namespace SSQWinner
             OleDbDataAdapter oda = new OleDbDataAdapter(sql, conn);
             oda.SelectCommand.Parameters.AddWithValue("?", issue);
             System.Data.DataSet ds = new System.Data.DataSet();
-            oda.Fill(ds);
-            conn.Close();
+            try { oda.Fill(ds); }
+            finally { conn.Close(); }
             // Only exactly one matching row counts as stored; two or more duplicates would report
             // the issue as missing.
             if (ds.Tables[0].Rows.Count == 1)

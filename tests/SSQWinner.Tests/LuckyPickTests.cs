@@ -85,6 +85,15 @@ namespace SSQWinner.Tests
                 Assert.Equal(Enumerable.Range(1, 12).Select(i => i.ToString()), rows.Select(r => r[0]));
                 rows.ForEach(r => AssertPick(r[1]));
 
+                // A count that is not a number is refused with a message, and the picks stay.
+                Ui.Find<TextBox>(tjwz, "sjzs_txt").Text = "";
+                Ui.Press(Ui.Button(tjwz, "生成"), message =>
+                {
+                    Assert.Equal("请输入正确的注数!", Ui.MessageText(message));
+                    message.Close();
+                });
+                Assert.Equal(12, Ui.Find<DataGridView>(tjwz, "allno_dgv").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
                 Ui.Find<TextBox>(tjwz, "sjzs_txt").Text = "0";
                 Assert.Empty(Generate(tjwz));
             });

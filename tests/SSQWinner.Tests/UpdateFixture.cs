@@ -24,7 +24,8 @@ namespace SSQWinner.Tests
         private readonly string oldDirectory = Environment.CurrentDirectory;
         private readonly bool madeDataFolder;
         private readonly bool hadDownXml = File.Exists(Path.Combine(Application.StartupPath, "down.xml"));
-        private readonly Process server;
+        public readonly int Port = new Uri(ConfigurationManager.AppSettings["xmluri"]).Port;
+        private Process server;
 
         public UpdateFixture()
         {
@@ -35,16 +36,27 @@ namespace SSQWinner.Tests
             }
             Stubs = Path.Combine(top, "stubs");
             Run("winrar/register");
-            int port = new Uri(ConfigurationManager.AppSettings["xmluri"]).Port;
-            server = Process.Start(new ProcessStartInfo(Path.Combine(Stubs, "update-server"), "serve \"" + Served + "\" " + port) { UseShellExecute = false });
-            for (int i = 0; !Listening(port); i++)
+            StartServer();
+            madeDataFolder = !Directory.Exists(DataFolder);
+            Directory.CreateDirectory(DataFolder);
+            Environment.CurrentDirectory = Application.StartupPath;
+        }
+
+        public void StartServer()
+        {
+            server = Process.Start(new ProcessStartInfo(Path.Combine(Stubs, "update-server"), "serve \"" + Served + "\" " + Port) { UseShellExecute = false });
+            for (int i = 0; !Listening(Port); i++)
             {
                 Assert.True(i < 100, "the update server did not start");
                 Thread.Sleep(100);
             }
-            madeDataFolder = !Directory.Exists(DataFolder);
-            Directory.CreateDirectory(DataFolder);
-            Environment.CurrentDirectory = Application.StartupPath;
+        }
+
+        public void StopServer()
+        {
+            server.Kill();
+            server.WaitForExit();
+            server.Dispose();
         }
 
         public string DataFile
@@ -108,8 +120,7 @@ namespace SSQWinner.Tests
 
         public void Dispose()
         {
-            server.Kill();
-            server.Dispose();
+            StopServer();
             Directory.Delete(Served, true);
             Environment.CurrentDirectory = oldDirectory;
             if (madeDataFolder)
