@@ -169,9 +169,6 @@ namespace SSQWinner
                     String remoteVersion = localXDoc.DocumentElement.ChildNodes.Item(0).InnerText;
                     MessageBox.Show("最新数据下载完成!");
                 }
-                
-                so.Close();
-                st.Close();
             }
             catch (System.Exception)
             {
@@ -179,7 +176,7 @@ namespace SSQWinner
             }
             finally
             {
-                // 出错时也关闭文件、响应流和响应
+                // 无论成功还是出错，都在这里关闭文件、响应流和响应
                 if (so != null) so.Close();
                 if (st != null) st.Close();
                 if (myrp != null) myrp.Close();
