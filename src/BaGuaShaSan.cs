@@ -7,7 +7,7 @@ namespace SSQWinner
     class BaGuaShaSan
     {
      
-        public int[] BaGuanShaSanData(int n)
+        public int[] BaGuaShaSanData(int n)
         {
             // Any n outside 1 to 32 leaves this array as three zeros.
             int[] a = new int[3] ;

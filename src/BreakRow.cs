@@ -12,7 +12,7 @@ namespace SSQWinner
         /// Returns six per-row counts joined as digits in row order, e.g. {1,2,7,14,20,33} gives
         /// "221100". A count of ten or more would add an extra digit.
         /// </summary>
-        public string breadrowCount(int[] RedResult)
+        public string breakrowCount(int[] RedResult)
         {
             int first = 0;
             int second = 0;

@@ -4,7 +4,7 @@ namespace SSQWinner
 {
     class EvenThanOdd
     {
-        public int eventhanollCount(int[] a)
+        public int eventhanoddCount(int[] a)
         {
             int[] yu=new int[6];
             int count = 0;
