@@ -11,13 +11,13 @@ namespace SSQWinner
         public List<int> MathStrToList(string str)
         {
             List<int> _number = new List<int>();
-            string[] _currnetNumber = str.Split(' ');
-            for (int i = 0; i < _currnetNumber.Length; i++)
+            string[] _currentNumber = str.Split(' ');
+            for (int i = 0; i < _currentNumber.Length; i++)
             {
-                if (_currnetNumber[i] != null && _currnetNumber[i] != "")
+                if (_currentNumber[i] != null && _currentNumber[i] != "")
                 {
                     // A non-numeric piece makes int.Parse throw a FormatException.
-                    _number.Add(int.Parse(_currnetNumber[i]));
+                    _number.Add(int.Parse(_currentNumber[i]));
                 }
             }
             return _number;

@@ -22,20 +22,20 @@ namespace SSQWinner
                 b.Add(sm.samecountValue(a, c));
              }
 
-            int[] predicctresult={0,0};
+            int[] predictresult={0,0};
             for (int i = 0; i < b.Count; i++)
             {
                 if (b[i]==4)
                 {
-                    predicctresult[0]++;
+                    predictresult[0]++;
                 }
                 else if (b[i]==5)
                 {
-                    predicctresult[1]++;
+                    predictresult[1]++;
                 
                 }
             }
-            return predicctresult;
+            return predictresult;
         }
 
          public string maxsimCountFour(int[] a, int index, List<int> RedList,int samecount)

@@ -9,11 +9,11 @@ namespace SSQWinner
         /// Counts how many lastfive entries appear in each of five groups. A value repeated in a
         /// group or in lastfive is counted each time.
         /// </summary>
-        public string simlastfiveCount(int[] first, int[] second, int[] thrid, int[] four, int[] five, int[] lastfive)
+        public string simlastfiveCount(int[] first, int[] second, int[] third, int[] four, int[] five, int[] lastfive)
         {
             int firstcount = 0;
             int secondcount = 0;
-            int thridcount = 0;
+            int thirdcount = 0;
             int fourcount = 0;
             int fivecount = 0;
             for (int i = 0; i < lastfive.Length; i++)
@@ -32,11 +32,11 @@ namespace SSQWinner
                         secondcount++;
                     }
                 }
-                for (int j = 0; j < thrid.Length; j++)
+                for (int j = 0; j < third.Length; j++)
                 {
-                    if (lastfive[i] == thrid[j])
+                    if (lastfive[i] == third[j])
                     {
-                        thridcount++;
+                        thirdcount++;
                     }
                 }
                 for (int j = 0; j < four.Length; j++)
@@ -55,8 +55,8 @@ namespace SSQWinner
                 }
             }
             // Counts are joined from five down to first with no separator. Example: first 2,
-            // second 0, thrid 1, four 0, five 3 gives "30102".
-            return fivecount.ToString() + fourcount + thridcount + secondcount + firstcount;
+            // second 0, third 1, four 0, five 3 gives "30102".
+            return fivecount.ToString() + fourcount + thirdcount + secondcount + firstcount;
         }
     }
 

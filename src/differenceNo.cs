@@ -66,20 +66,20 @@ namespace SSQWinner
        /// Requires difference to have run first. index picks one red number (0 to 32). zjs must not
        /// exceed the stored draw count.
        /// </summary>
-       public List<int> chuhaochashu(int index,bool chuhaochashupuanduan,int zjs)
+       public List<int> chuhaochashu(int index,bool chuhaochashupanduan,int zjs)
        {
            //出号时间间隔
 
            chuhaojiange = new List<List<int>>();
            for (int j = 0; j < 33; j++)
            {
-               List<int> xxx = new List<int>();
+               List<int> jiange = new List<int>();
 
                for (int i = 0; i < chuhaochashujihe.Count; i++)
                {
-                   xxx.Add(chuhaochashujihe[i][j]);
+                   jiange.Add(chuhaochashujihe[i][j]);
                }
-               chuhaojiange.Add(xxx);
+               chuhaojiange.Add(jiange);
            }
 
            //进行筛选
@@ -101,7 +101,7 @@ namespace SSQWinner
                }
            }
            // Assumes at least one reappearance was recorded.
-           if (chuhaochashupuanduan) { duoyu.RemoveAt(duoyu.Count - 1); }
+           if (chuhaochashupanduan) { duoyu.RemoveAt(duoyu.Count - 1); }
            // Removes duplicates and keeps the first occurrence's order.
            for (int i = 0; i < duoyu.Count; i++)
            {
