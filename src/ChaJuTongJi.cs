@@ -142,14 +142,12 @@ namespace SSQWinner
             }
 
 
-            var intlistA = listA;
-
             List<int> listB = new List<int>();
 
-            for (int i = 1; i < intlistA.Count; i++)
+            for (int i = 1; i < listA.Count; i++)
             {
 
-                listB.Add(intlistA[i] - intlistA[i-1]);
+                listB.Add(listA[i] - listA[i-1]);
             }
 
             DataTable dt = new DataTable("www.lottery-tools.example");
@@ -178,9 +176,9 @@ namespace SSQWinner
 
             string IssueNO = AccessDataSet5.Tables[0].Rows[0][0].ToString();
 
-            if (intlistA.Count > 0)
+            if (listA.Count > 0)
             {
-                dr["目前差距"] = int.Parse(IssueNO) - intlistA[intlistA.Count-1];
+                dr["目前差距"] = int.Parse(IssueNO) - listA[listA.Count-1];
             }
 
           

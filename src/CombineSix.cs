@@ -13,8 +13,7 @@ namespace SSQWinner
         {
             int count = 0;
             List<int> crl = new List<int>();
-            List<int> lnl = new List<int>();
-            lnl = combinesixValue(rf);
+            List<int> lnl = combinesixValue(rf);
             for (int i = 0; i < rlr.Length; i++)
             {
                 crl.Add(rlr[i]);

@@ -23,11 +23,9 @@ namespace SSQWinner
 
             string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source= "+path;  //Access对应的OLEDB连接字符串：前面是提供者，后面是数据库路径+文件名
 
-            string sString = sql;    //查询的SQL语句
-
             // The connection is opened and closed by Fill itself, which is why it is never opened
             // here.
-            OleDbCommand myCommand1 = new OleDbCommand(sString, new OleDbConnection(connectionString));  //连接Access数据库，执行SQL语句
+            OleDbCommand myCommand1 = new OleDbCommand(sql, new OleDbConnection(connectionString));  //连接Access数据库，执行SQL语句
 
             OleDbDataAdapter adapter = new OleDbDataAdapter(myCommand1);    //创建适配器，对应OleDbCommand 
 
@@ -59,9 +57,7 @@ namespace SSQWinner
 
             string connectionString =  "Provider=Microsoft.Jet.OLEDB.4.0;Data Source= "+path;  //Access对应的OLEDB连接字符串：前面是提供者，后面是数据库路径+文件名
  
-            string sString = sql;    //查询的SQL语句
-
-            OleDbCommand myCommand1 = new OleDbCommand(sString, new OleDbConnection(connectionString));  //连接Access数据库，执行SQL语句
+            OleDbCommand myCommand1 = new OleDbCommand(sql, new OleDbConnection(connectionString));  //连接Access数据库，执行SQL语句
 
             OleDbDataAdapter adapter = new OleDbDataAdapter(myCommand1);    //创建适配器，对应OleDbCommand 
 
@@ -95,9 +91,7 @@ namespace SSQWinner
             // Unlike the other readers this opens the connection itself, and closes it even when
             // Fill throws.
             conn.Open();
-            string sqlstring =sql;    //查询的SQL语句
-
-            OleDbDataAdapter myCommand1 = new OleDbDataAdapter(sqlstring, conn);  //连接Access数据库，执行SQL语句
+            OleDbDataAdapter myCommand1 = new OleDbDataAdapter(sql, conn);  //连接Access数据库，执行SQL语句
 
             DataSet set = new DataSet();    //创建数据集的实例
             try { myCommand1.Fill(set); }    //使用适配器，往数据集中填充查询的数据集

@@ -38,8 +38,7 @@ namespace SSQWinner
             {
                 span.Add(a[i + 1] - a[i]);
             }
-            int[] minmax ; 
-            minmax = new int[2];
+            int[] minmax = new int[2];
             // Min and Max throw when a has fewer than two numbers, because the gap list is then
             // empty.
             minmax[0] = span.Min();
