@@ -141,7 +141,7 @@ namespace SSQWinner
                 so = new System.IO.FileStream(Application.StartupPath + "\\" + filename, System.IO.FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
@@ -151,7 +151,7 @@ namespace SSQWinner
                     {
                         JieMian(() => prog.Value = (int)totalDownloadedByte);
                     }
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
                     percent = (float)totalDownloadedByte / (float)totalBytes * 100;
                     JieMian(() => label1.Text = "当前更新进度：" + percent.ToString() + "%");
                     System.Windows.Forms.Application.DoEvents(); //必须加注这句代码，否则label1将因为循环执行太快而来不及显示信息

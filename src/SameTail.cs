@@ -25,7 +25,7 @@ namespace SSQWinner
                         // example, {3,13,23} counts three pairs.
                         int ab = aa[j] - aa[i];
                         // Red numbers stop at 33, so a same-tail gap is at most 30.
-                        if (ab == 10 || ab == 10 * 2 || ab == 10 * 3)
+                        if (ab == 10 || ab == 20 || ab == 30)
                         {
                             tongweicount++;
                         }

@@ -18,7 +18,7 @@ namespace SSQWinner
         {
             WebClient myClient = new WebClient();
             string content = myClient.DownloadString("http://www.chinafcw.com.cn/qlcWinInfo.do?method=list&menuType=1&currentPage=" + page);//获取源代码
-            string regexString = "<tr class=" + '"'.ToString() + "ncolor" + '"'.ToString() + ">";
+            string regexString = "<tr class=\"ncolor\">";
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(regexString);
             System.Text.RegularExpressions.Match ma = reg.Match(content);
 
@@ -87,17 +87,16 @@ namespace SSQWinner
                 // last row is inserted first.
                 for (int i = 0; i < qihao.Count; i++)
                 {
-                    InsertIntoQiLeCai(data[data.Count - i - 1], qihao[qihao.Count - i - 1].ToString(), haoma[haoma.Count - i - 1], lan[lan.Count - i - 1]);
+                    InsertIntoQiLeCai(data[data.Count - i - 1], qihao[qihao.Count - i - 1], haoma[haoma.Count - i - 1], lan[lan.Count - i - 1]);
                 }
                 return isCheck;
         }
         //插入七乐彩
         public void InsertIntoQiLeCai(string date, string issue, string hongqiu, string lanqiu)
         {
-            string nn = hongqiu;
             // Expects at least seven values separated by '|'; fewer throws
             // IndexOutOfRangeException.
-            string[] number1 = nn.Split('|');
+            string[] number1 = hongqiu.Split('|');
 
             string dbPath = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source= " + path;
             string strSql = "insert into [QLC]([期号],[红球1],[红球2],[红球3],[红球4],[红球5],[红球6],[红球7],[特选号码],[时间]) values(?,?,?,?,?,?,?,?,?,?)";

@@ -63,7 +63,7 @@ namespace SSQWinner
                 dr1[1] =i1.ToString();
           
                 dr1[2] = 总.ToString();
-                dr1[3] = (double.Parse(i1.ToString()) * 100) / 总;
+                dr1[3] = ((double)i1 * 100) / 总;
                 
                 dt1.Rows.Add(dr1);
                 return dt1;
@@ -111,7 +111,7 @@ namespace SSQWinner
             dr1[1] = i1.ToString();
 
             dr1[2] = 总.ToString();
-            dr1[3] = (double.Parse(i1.ToString()) * 100) / 总;
+            dr1[3] = ((double)i1 * 100) / 总;
 
             dt1.Rows.Add(dr1);
             return dt1;
