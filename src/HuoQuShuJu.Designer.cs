@@ -20,7 +20,7 @@ namespace SSQWinner
             base.Dispose(disposing);
         }
 
-        #region 日记: windows 窗体设计器生成的代码
+        #region Windows 窗体设计器生成的代码
 
         /// <summary>
         /// 设计器支持所需的方法 - 不要
